@@ -1,52 +1,52 @@
 // Stand-in for the Silverlight plug-in runtime, a host that is not rebuilt here: only the members
 // that src/ and the example call, enough for the application's own code to run.
+using System.Collections.Generic;
+using System.Xml.Linq;
+
 namespace System.Windows
 {
-    public class StartupEventArgs : System.EventArgs
+    public class StartupEventArgs : EventArgs
     {
     }
 
-    public class RoutedEventArgs : System.EventArgs
+    public class RoutedEventArgs : EventArgs
     {
     }
 
-    public class ApplicationUnhandledExceptionEventArgs : System.EventArgs
+    public class ApplicationUnhandledExceptionEventArgs : EventArgs
     {
-        public ApplicationUnhandledExceptionEventArgs(System.Exception exceptionObject)
+        public ApplicationUnhandledExceptionEventArgs(Exception exceptionObject)
         {
             this.ExceptionObject = exceptionObject;
         }
 
-        public System.Exception ExceptionObject { get; private set; }
+        public Exception ExceptionObject { get; private set; }
 
         public bool Handled { get; set; }
     }
 
     public class DependencyObject
     {
-        /// <summary>
-        /// One dispatcher serves the whole UI thread.
-        /// </summary>
-        public System.Windows.Threading.Dispatcher Dispatcher
+        public Threading.Dispatcher Dispatcher
         {
             get
             {
-                return System.Windows.Deployment.Current.Dispatcher;
+                return Deployment.Current.Dispatcher;
             }
         }
     }
 
-    public class FrameworkElement : System.Windows.DependencyObject
+    public class FrameworkElement : DependencyObject
     {
         /// <summary>
         /// The elements that XAML, or the control itself, placed inside this one.
         /// </summary>
-        internal readonly System.Collections.Generic.List<System.Windows.FrameworkElement> Children = new System.Collections.Generic.List<System.Windows.FrameworkElement>();
+        internal readonly List<FrameworkElement> Children = new List<FrameworkElement>();
 
         /// <summary>
-        /// The x:Name entries of the XAML loaded into this element by Application.LoadComponent.
+        /// The x:Name entries of the XAML that Application.LoadComponent loaded into this element.
         /// </summary>
-        internal readonly System.Collections.Generic.Dictionary<string, object> Names = new System.Collections.Generic.Dictionary<string, object>();
+        internal readonly Dictionary<string, object> Names = new Dictionary<string, object>();
 
         public object FindName(string name)
         {
@@ -58,19 +58,20 @@ namespace System.Windows
 
     public class Deployment
     {
-        public static System.Windows.Deployment Current { get; } = new System.Windows.Deployment();
+        public static Deployment Current { get; } = new Deployment();
 
-        public System.Windows.Threading.Dispatcher Dispatcher { get; } = new System.Windows.Threading.Dispatcher();
+        /// <summary>
+        /// The one dispatcher of the UI thread.
+        /// </summary>
+        public Threading.Dispatcher Dispatcher { get; } = new Threading.Dispatcher();
     }
 
     public class Application
     {
-        private const string XamlNamespace = "http://schemas.microsoft.com/winfx/2006/xaml";
-
         /// <summary>
         /// The XAML namespaces that the application's XAML uses, and the stand-ins' CLR namespaces.
         /// </summary>
-        private static readonly System.Collections.Generic.Dictionary<string, string> ClrNamespaces = new System.Collections.Generic.Dictionary<string, string>
+        private static readonly Dictionary<string, string> ClrNamespaces = new Dictionary<string, string>
         {
             { "http://schemas.microsoft.com/winfx/2006/xaml/presentation", "System.Windows.Controls" },
             { "http://schemas.telerik.com/2008/xaml/presentation", "Telerik.Windows.Controls" },
@@ -78,18 +79,18 @@ namespace System.Windows
 
         public Application()
         {
-            System.Windows.Application.Current = this;
+            Application.Current = this;
         }
 
-        public static System.Windows.Application Current { get; private set; }
+        public static Application Current { get; private set; }
 
-        public event System.EventHandler<System.Windows.StartupEventArgs> Startup;
+        public event EventHandler<StartupEventArgs> Startup;
 
-        public event System.EventHandler Exit;
+        public event EventHandler Exit;
 
-        public event System.EventHandler<System.Windows.ApplicationUnhandledExceptionEventArgs> UnhandledException;
+        public event EventHandler<ApplicationUnhandledExceptionEventArgs> UnhandledException;
 
-        public System.Windows.FrameworkElement RootVisual { get; set; }
+        public FrameworkElement RootVisual { get; set; }
 
         /// <summary>
         /// The plug-in's part once it has created the application: raise Startup, then run the UI
@@ -97,42 +98,41 @@ namespace System.Windows
         /// </summary>
         public void Start()
         {
-            this.Startup?.Invoke(this, new System.Windows.StartupEventArgs());
-            System.Windows.Deployment.Current.Dispatcher.Run();
+            this.Startup?.Invoke(this, new StartupEventArgs());
+            Deployment.Current.Dispatcher.Run();
         }
 
         /// <summary>
-        /// Reads the XAML resource named by "/ASSEMBLY;component/FILE" and places the elements under
-        /// its root inside the component, each x:Name findable by the component's FindName.
+        /// Reads the XAML resource named "/ASSEMBLY;component/FILE" and places the elements under its
+        /// root inside the component, each x:Name findable by the component's FindName.
         /// </summary>
-        public static void LoadComponent(object component, System.Uri resourceLocator)
+        public static void LoadComponent(object component, Uri resourceLocator)
         {
-            string[] parts = resourceLocator.OriginalString.TrimStart('/').Split(new string[] { ";component/" }, System.StringSplitOptions.None);
-            System.Reflection.Assembly assembly = System.Reflection.Assembly.Load(new System.Reflection.AssemblyName(parts[0]));
-            using (System.IO.Stream stream = assembly.GetManifestResourceStream(parts[1]))
+            string[] parts = resourceLocator.OriginalString.TrimStart('/').Split(";component/");
+            Reflection.Assembly assembly = Reflection.Assembly.Load(parts[0]);
+            using (IO.Stream stream = assembly.GetManifestResourceStream(parts[1]))
             {
-                System.Xml.Linq.XElement root = System.Xml.Linq.XDocument.Load(stream).Root;
-                System.Windows.FrameworkElement element = component as System.Windows.FrameworkElement;
+                FrameworkElement element = component as FrameworkElement;
                 if (element != null)
                 {
-                    System.Windows.Application.AddChildren(element, element, root);
+                    Application.AddChildren(element, element, XDocument.Load(stream).Root);
                 }
             }
         }
 
-        private static void AddChildren(System.Windows.FrameworkElement scope, System.Windows.FrameworkElement parent, System.Xml.Linq.XElement xaml)
+        private static void AddChildren(FrameworkElement scope, FrameworkElement parent, XElement xaml)
         {
-            foreach (System.Xml.Linq.XElement childXaml in xaml.Elements())
+            foreach (XElement childXaml in xaml.Elements())
             {
-                string typeName = System.Windows.Application.ClrNamespaces[childXaml.Name.NamespaceName] + "." + childXaml.Name.LocalName;
-                System.Windows.FrameworkElement child = (System.Windows.FrameworkElement)System.Activator.CreateInstance(typeof(System.Windows.Application).Assembly.GetType(typeName, true));
+                string typeName = Application.ClrNamespaces[childXaml.Name.NamespaceName] + "." + childXaml.Name.LocalName;
+                FrameworkElement child = (FrameworkElement)Activator.CreateInstance(typeof(Application).Assembly.GetType(typeName, true));
                 parent.Children.Add(child);
-                System.Xml.Linq.XAttribute name = childXaml.Attribute(System.Xml.Linq.XName.Get("Name", System.Windows.Application.XamlNamespace));
+                XAttribute name = childXaml.Attribute(XName.Get("Name", "http://schemas.microsoft.com/winfx/2006/xaml"));
                 if (name != null)
                 {
                     scope.Names[name.Value] = child;
                 }
-                System.Windows.Application.AddChildren(scope, child, childXaml);
+                Application.AddChildren(scope, child, childXaml);
             }
         }
     }
@@ -140,11 +140,11 @@ namespace System.Windows
 
 namespace System.Windows.Controls
 {
-    public class UserControl : System.Windows.FrameworkElement
+    public class UserControl : FrameworkElement
     {
     }
 
-    public class Grid : System.Windows.FrameworkElement
+    public class Grid : FrameworkElement
     {
     }
 }
@@ -153,9 +153,9 @@ namespace System.Windows.Threading
 {
     public class Dispatcher
     {
-        private readonly System.Collections.Generic.Queue<System.Action> queue = new System.Collections.Generic.Queue<System.Action>();
+        private readonly Queue<Action> queue = new Queue<Action>();
 
-        public void BeginInvoke(System.Action work)
+        public void BeginInvoke(Action work)
         {
             this.queue.Enqueue(work);
         }
@@ -177,7 +177,7 @@ namespace System.Windows.Browser
 {
     public static class HtmlPage
     {
-        public static System.Windows.Browser.HtmlWindow Window { get; } = new System.Windows.Browser.HtmlWindow();
+        public static HtmlWindow Window { get; } = new HtmlWindow();
     }
 
     public class HtmlWindow
@@ -188,7 +188,7 @@ namespace System.Windows.Browser
         /// </summary>
         public void Eval(string code)
         {
-            System.Console.Error.WriteLine(code);
+            Console.Error.WriteLine(code);
         }
     }
 }

@@ -1,12 +1,17 @@
 // Stand-in for Telerik's grid for Silverlight, which no registry serves: a small working replacement
 // with only the members that src/ and the example call, written from those callers.
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using Telerik.Windows.Controls.GridView;
+
 namespace Telerik.Windows.Controls
 {
-    public class SelectionChangeEventArgs : System.EventArgs
+    public class SelectionChangeEventArgs : EventArgs
     {
     }
 
-    public class RadGridView : System.Windows.FrameworkElement
+    public class RadGridView : FrameworkElement
     {
         private System.Collections.IEnumerable itemsSource;
 
@@ -14,12 +19,12 @@ namespace Telerik.Windows.Controls
 
         public RadGridView()
         {
-            this.Children.Add(new Telerik.Windows.Controls.GridView.GridViewScrollViewer());
+            this.Children.Add(new GridViewScrollViewer());
         }
 
-        public event System.EventHandler<System.EventArgs> DataLoaded;
+        public event EventHandler<EventArgs> DataLoaded;
 
-        public event System.EventHandler<Telerik.Windows.Controls.SelectionChangeEventArgs> SelectionChanged;
+        public event EventHandler<SelectionChangeEventArgs> SelectionChanged;
 
         /// <summary>
         /// The rows. DataLoaded follows on a later pass of the UI thread, not inside the setter.
@@ -33,7 +38,7 @@ namespace Telerik.Windows.Controls
             set
             {
                 this.itemsSource = value;
-                this.Dispatcher.BeginInvoke(() => this.DataLoaded?.Invoke(this, System.EventArgs.Empty));
+                this.Dispatcher.BeginInvoke(() => this.DataLoaded?.Invoke(this, EventArgs.Empty));
             }
         }
 
@@ -48,7 +53,7 @@ namespace Telerik.Windows.Controls
                 if (!object.Equals(this.selectedItem, value))
                 {
                     this.selectedItem = value;
-                    this.SelectionChanged?.Invoke(this, new Telerik.Windows.Controls.SelectionChangeEventArgs());
+                    this.SelectionChanged?.Invoke(this, new SelectionChangeEventArgs());
                 }
             }
         }
@@ -59,10 +64,10 @@ namespace Telerik.Windows.Controls
         /// <summary>
         /// All elements of type T below the element, at any depth.
         /// </summary>
-        public static System.Collections.Generic.IList<T> ChildrenOfType<T>(this System.Windows.FrameworkElement element)
+        public static IList<T> ChildrenOfType<T>(this FrameworkElement element)
         {
-            System.Collections.Generic.List<T> found = new System.Collections.Generic.List<T>();
-            foreach (System.Windows.FrameworkElement child in element.Children)
+            List<T> found = new List<T>();
+            foreach (FrameworkElement child in element.Children)
             {
                 if (child is T typed)
                 {
@@ -77,26 +82,28 @@ namespace Telerik.Windows.Controls
 
 namespace Telerik.Windows.Controls.GridView
 {
-    public delegate void ScrollChangedEventHandler(object sender, Telerik.Windows.Controls.GridView.ScrollChangedEventArgs e);
+    public delegate void ScrollChangedEventHandler(object sender, ScrollChangedEventArgs e);
 
-    public class ScrollChangedEventArgs : System.EventArgs
+    public class ScrollChangedEventArgs : EventArgs
     {
-        public ScrollChangedEventArgs(double horizontalChange, double verticalChange)
+        public ScrollChangedEventArgs(double horizontalChange)
         {
             this.HorizontalChange = horizontalChange;
-            this.VerticalChange = verticalChange;
         }
 
         public double HorizontalChange { get; private set; }
 
-        public double VerticalChange { get; private set; }
+        /// <summary>
+        /// Always 0: this viewer scrolls only horizontally.
+        /// </summary>
+        public double VerticalChange { get; }
     }
 
-    public class GridViewScrollViewer : System.Windows.FrameworkElement
+    public class GridViewScrollViewer : FrameworkElement
     {
         public double HorizontalOffset { get; private set; }
 
-        public event Telerik.Windows.Controls.GridView.ScrollChangedEventHandler ScrollChanged;
+        public event ScrollChangedEventHandler ScrollChanged;
 
         /// <summary>
         /// Moves to the offset, never left of the left edge, and reports the change made; staying
@@ -104,12 +111,12 @@ namespace Telerik.Windows.Controls.GridView
         /// </summary>
         public void ScrollToHorizontalOffset(double offset)
         {
-            double target = System.Math.Max(0, offset);
+            double target = Math.Max(0, offset);
             double change = target - this.HorizontalOffset;
             if (change != 0)
             {
                 this.HorizontalOffset = target;
-                this.ScrollChanged?.Invoke(this, new Telerik.Windows.Controls.GridView.ScrollChangedEventArgs(change, 0));
+                this.ScrollChanged?.Invoke(this, new ScrollChangedEventArgs(change));
             }
         }
     }

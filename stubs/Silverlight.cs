@@ -102,6 +102,11 @@ namespace System.Windows
             Deployment.Current.Dispatcher.Run();
         }
 
+        internal void OnUnhandledException(ApplicationUnhandledExceptionEventArgs e)
+        {
+            this.UnhandledException?.Invoke(this, e);
+        }
+
         /// <summary>
         /// Reads the XAML resource named "/ASSEMBLY;component/FILE" and places the elements under its
         /// root inside the component, each x:Name findable by the component's FindName.
@@ -161,13 +166,27 @@ namespace System.Windows.Threading
         }
 
         /// <summary>
-        /// Runs queued work in order until none is left, including work queued while it runs.
+        /// Runs queued work in order until none is left, including work queued while it runs. An
+        /// exception goes to Application.Current's UnhandledException, and on out of Run unless a
+        /// handler marks it handled.
         /// </summary>
         public void Run()
         {
             while (this.queue.Count > 0)
             {
-                this.queue.Dequeue()();
+                try
+                {
+                    this.queue.Dequeue()();
+                }
+                catch (Exception error)
+                {
+                    ApplicationUnhandledExceptionEventArgs args = new ApplicationUnhandledExceptionEventArgs(error);
+                    Application.Current?.OnUnhandledException(args);
+                    if (!args.Handled)
+                    {
+                        throw;
+                    }
+                }
             }
         }
     }

@@ -59,4 +59,22 @@ public class JobTests
         this.grid.SelectedItem = ((List<Item>)this.grid.ItemsSource)[7];
         Assert.Equal(300, this.viewer.HorizontalOffset);
     }
+
+    [Fact]
+    public void UnhandledErrorIsHandledAndReportedToPage()
+    {
+        System.IO.TextWriter standardError = System.Console.Error;
+        System.IO.StringWriter page = new System.IO.StringWriter();
+        System.Console.SetError(page);
+        try
+        {
+            System.Windows.Deployment.Current.Dispatcher.BeginInvoke(() => throw new System.InvalidOperationException("a \"quoted\"\r\nline"));
+            System.Windows.Deployment.Current.Dispatcher.Run();
+        }
+        finally
+        {
+            System.Console.SetError(standardError);
+        }
+        Assert.Contains("throw new Error(\"Unhandled Error in Silverlight Application a 'quoted'\\nline", page.ToString());
+    }
 }

@@ -7,13 +7,13 @@ using Xunit;
 /// <summary>
 /// One class, so that the tests, which share the UI thread's one dispatcher, run one at a time.
 /// </summary>
-public class JobTests
+public class AppTests
 {
     private readonly RadGridView grid;
 
     private readonly GridViewScrollViewer viewer;
 
-    public JobTests()
+    public AppTests()
     {
         App app = new App();
         app.Start();

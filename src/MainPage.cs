@@ -90,8 +90,8 @@ namespace ScrollProblemTest
             else
             {
                 // A jump straight to the left edge moves by exactly minus the cached offset with
-                // no vertical change, e.g. cached 240 gives HorizontalChange -240. Scrolling left
-                // by hand in steps does not match this, so it is left alone.
+                // no vertical change, e.g. cached 240 gives HorizontalChange -240. The last step
+                // of a scroll left by hand matches too, as the step before it was cached.
                 if (e.HorizontalChange == (this.HorizontalOffsetCached * -1) && e.VerticalChange == 0)
                     this.Dispatcher.BeginInvoke(() => viewer.ScrollToHorizontalOffset(this.HorizontalOffsetCached));
             }
